@@ -71,7 +71,7 @@ public virtual Object tgamma(Object x)
     gn = Globals.ConstructArrayLiteral(new Object[]{-30.8402300119739, 315.35062697960416, -1015.1563674902192, -3107.771671572311, 22538.11842098015, 4755.846277527881, -134659.9598649693, -115132.2596755535, });
     res = false;
     a1 = 0;
-    num = 0;
+    num = 1;
     sum = 0;
     k = x;
     if (new Relational(59).EvaluateRelational(k, 0) <= 0) {
