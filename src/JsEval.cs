@@ -340,7 +340,7 @@ public virtual Object combine(Object n, Object m)
         m = new PostOrPrefixOperator(3).EvaluatePostOrPrefix(ref mOld);
         j += 1;
     }
-    other_bit = new BitwiseBinary(50).EvaluateBitwiseBinary(res, 0);
+    other_bit = Microsoft.JScript.MathObject.floor(Convert.ToNumber(res));
     return other_bit;
 }
 public virtual Object SoftPlus(Object x, Object k)
@@ -464,7 +464,7 @@ public virtual Object NormDist(Object x, Object avr, Object sd)
     //normal distribution PDF
 if (new Relational(59).EvaluateRelational(sd, fmin) <= 0) {
         //if sd is 0, function is step function
-res = !new Equality(53).EvaluateEquality(new NumericBinary(65).EvaluateNumericBinary(x, avr), 1.0) ? 0 : 1;
+res = !new Equality(53).EvaluateEquality(x, avr) ? 0 : 1;
     } else {
         x = new NumericBinary(47).EvaluateNumericBinary(x, avr);
         x = new NumericBinary(65).EvaluateNumericBinary(x, sd);
@@ -711,8 +711,6 @@ public virtual Object PoissonDist(Object x, Object p)
     x = new BitwiseBinary(50).EvaluateBitwiseBinary(x, 0);
     if (new Relational(58).EvaluateRelational(p, 0.0) < 0) {
         p = 0.0;
-    } else if (new Relational(58).EvaluateRelational(1.0, p) < 0) {
-        p = 1.0;
     }
     return new NumericBinary(64).EvaluateNumericBinary(new NumericBinary(65).EvaluateNumericBinary(Microsoft.JScript.MathObject.pow(Convert.ToNumber(p), Convert.ToNumber(x)), Factorial(x)), Microsoft.JScript.MathObject.exp(Convert.ToNumber(new NumericUnary(47).EvaluateUnary(p))));
 }
@@ -729,8 +727,6 @@ res = 0.0;
     x = new BitwiseBinary(50).EvaluateBitwiseBinary(x, 0);
     if (new Relational(58).EvaluateRelational(p, 0.0) < 0) {
         p = 0.0;
-    } else if (new Relational(58).EvaluateRelational(1.0, p) < 0) {
-        p = 1.0;
     }
     prob = 1.0;
     res = 1.0;

@@ -64,6 +64,10 @@ public static class MathObject {
     {
         return Math.Pow(x, y);
     }
+    public static double floor(double x)
+    {
+        return Math.Floor(x);
+    }
     public static double sqrt(double x)
     {
         return Math.Sqrt(x);

@@ -52,6 +52,7 @@ public class JsEvalTests {
     [InlineData("Factorial", 120.0, 5.0)]
     [InlineData("permutation", 20.0, 5.0, 2.0)]
     [InlineData("combine", 120.0, 10.0, 3.0)]
+    [InlineData("combine", 137846528820.0, 40.0, 20.0)]
     public void Counting(String name, double expected, params Object[] args)
     {
         Check(name, expected, args);
@@ -128,9 +129,12 @@ public class JsEvalTests {
 
     [Theory]
     [InlineData("BinomDist", 0.2668279319999998, 3.0, 10.0, 0.3)]
+    [InlineData("BinomDist", 0.12537068761957926, 20.0, 40.0, 0.5)]
     [InlineData("BinomCumulativeDist", 0.6496107184000002, 3.0, 10.0, 0.3)]
     [InlineData("PoissonDist", 0.12166339942889529, 2.0, 0.7)]
     [InlineData("PoissonCumulativeDist", 0.9658584158742916, 2.0, 0.7)]
+    [InlineData("PoissonDist", 0.14936120510359183, 1.0, 3.0)]
+    [InlineData("PoissonCumulativeDist", 0.42319008112684352, 2.0, 3.0)]
     public void BinomialAndPoissonDistributions(String name, double expected, params Object[] args)
     {
         Check(name, expected, args);
@@ -153,7 +157,6 @@ public class JsEvalTests {
     [InlineData("BinomDist", 0.0, 3.0, 10.0, -0.5)]
     [InlineData("BinomDist", 1.0, 10.0, 10.0, 1.5)]
     [InlineData("PoissonDist", 0.4965853037914095, -2.0, 0.7)]
-    [InlineData("PoissonDist", 0.36787944117144233, 1.0, 3.0)]
     public void BinomialAndPoissonClampTheirArguments(String name, double expected, params Object[] args)
     {
         Check(name, expected, args);
