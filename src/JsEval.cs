@@ -141,8 +141,8 @@ public virtual Object lgamma(Object x)
 public virtual Object igamma1(Object x, Object a)
 {
     double j= default (double);
-    Object nanb= default (Object);
-    Object grab= default (Object);
+    Object term= default (Object);
+    Object prev= default (Object);
     double t= default (double);
     Object fn= default (Object);
     if (new Equality(53).EvaluateEquality(x, 0)) {
@@ -154,21 +154,21 @@ public virtual Object igamma1(Object x, Object a)
     if (new Relational(58).EvaluateRelational(t, fmin) < 0) {
         return tgamma(a);
     }
-    fn = nanb = new NumericBinary(65).EvaluateNumericBinary(t * Microsoft.JScript.MathObject.pow(Convert.ToNumber(x), Convert.ToNumber(a)), a);
+    fn = term = new NumericBinary(65).EvaluateNumericBinary(t * Microsoft.JScript.MathObject.pow(Convert.ToNumber(x), Convert.ToNumber(a)), a);
     for (j = 1; j < 1000; j++) {
         a = new Plus().EvaluatePlus(a, 1);
-        nanb = new NumericBinary(64).EvaluateNumericBinary(nanb, new NumericBinary(65).EvaluateNumericBinary(x, a));
-        grab = fn;
-        fn = new Plus().EvaluatePlus(fn, nanb);
-        if (new Equality(53).EvaluateEquality(fn, grab)) {
+        term = new NumericBinary(64).EvaluateNumericBinary(term, new NumericBinary(65).EvaluateNumericBinary(x, a));
+        prev = fn;
+        fn = new Plus().EvaluatePlus(fn, term);
+        if (new Equality(53).EvaluateEquality(fn, prev)) {
             return fn;
         }
     }
     for (j = 1; j < 3000; j++) {
         a = new Plus().EvaluatePlus(a, 1);
-        nanb = new NumericBinary(64).EvaluateNumericBinary(nanb, new NumericBinary(65).EvaluateNumericBinary(x, a));
-        fn = new Plus().EvaluatePlus(fn, nanb);
-        if (new Relational(58).EvaluateRelational(nanb, fmin) < 0) {
+        term = new NumericBinary(64).EvaluateNumericBinary(term, new NumericBinary(65).EvaluateNumericBinary(x, a));
+        fn = new Plus().EvaluatePlus(fn, term);
+        if (new Relational(58).EvaluateRelational(term, fmin) < 0) {
             break;
         }
     }
@@ -394,7 +394,7 @@ public virtual Object erf(Object x)
     ArrayObject cof= default (ArrayObject);
     Object ncof= default (Object);
     bool ls= default (bool);
-    Object jdj= default (Object);
+    Object d= default (Object);
     Object dd= default (Object);
     Object j= default (Object);
     Object tmp= default (Object);
@@ -403,7 +403,7 @@ public virtual Object erf(Object x)
     cof = Globals.ConstructArrayLiteral(new Object[]{-1.3026537197817094, 0.6419697923564902, 0.019476473204185836, -0.00956151478680863, -0.000946595344482036, 0.000366839497852761, 4.2523324806907e-05, -2.0278578112534e-05, -1.624290004647e-06, 1.30365583558e-06, 1.5626441722e-08, -8.5238095915e-08, 6.529054439e-09, 5.059343495e-09, -9.91364156e-10, -2.27365122e-10, 9.6467911e-11, 2.394038e-12, -6.886027e-12, 8.94487e-13, 3.13092e-13, -1.12708e-13, 3.81e-16, 7.106e-15, -1.523e-15, -9.4e-17, 1.21e-16, -2.8e-17, });
 ncof = new NumericBinary(47).EvaluateNumericBinary(cof.length, 1);
     ls = false;
-    jdj = 0;
+    d = 0;
     dd = 0;
 if (new Relational(58).EvaluateRelational(x, 0.0) < 0) {
         x = new NumericUnary(47).EvaluateUnary(x);
@@ -412,13 +412,13 @@ if (new Relational(58).EvaluateRelational(x, 0.0) < 0) {
     j = new NumericBinary(65).EvaluateNumericBinary(2.0, new Plus().EvaluatePlus(2.0, x));
 tmp = new NumericBinary(47).EvaluateNumericBinary(new NumericBinary(64).EvaluateNumericBinary(4.0, j), 2.0);
     while (new Relational(57).EvaluateRelational(ncof, 0) > 0) {
-        tmp_g = jdj;
-        jdj = new Plus().EvaluatePlus(new NumericBinary(47).EvaluateNumericBinary(new NumericBinary(64).EvaluateNumericBinary(tmp, jdj), dd), cof[new Object[]{ncof}]);
+        tmp_g = d;
+        d = new Plus().EvaluatePlus(new NumericBinary(47).EvaluateNumericBinary(new NumericBinary(64).EvaluateNumericBinary(tmp, d), dd), cof[new Object[]{ncof}]);
         dd = tmp_g;
         Object ncofOld = ncof;
         ncof = new PostOrPrefixOperator(0).EvaluatePostOrPrefix(ref ncofOld);
     }
-    res = new NumericBinary(64).EvaluateNumericBinary(j, Microsoft.JScript.MathObject.exp(Convert.ToNumber(new NumericBinary(47).EvaluateNumericBinary(new Plus().EvaluatePlus(new NumericBinary(64).EvaluateNumericBinary(new NumericUnary(47).EvaluateUnary(x), x), new NumericBinary(64).EvaluateNumericBinary(0.5, new Plus().EvaluatePlus(cof[0], new NumericBinary(64).EvaluateNumericBinary(tmp, jdj)))), dd))));
+    res = new NumericBinary(64).EvaluateNumericBinary(j, Microsoft.JScript.MathObject.exp(Convert.ToNumber(new NumericBinary(47).EvaluateNumericBinary(new Plus().EvaluatePlus(new NumericBinary(64).EvaluateNumericBinary(new NumericUnary(47).EvaluateUnary(x), x), new NumericBinary(64).EvaluateNumericBinary(0.5, new Plus().EvaluatePlus(cof[0], new NumericBinary(64).EvaluateNumericBinary(tmp, d)))), dd))));
     return !ls ? new NumericBinary(47).EvaluateNumericBinary(1.0, res) : new NumericBinary(47).EvaluateNumericBinary(res, 1.0);
 }
 public virtual Object erfc(Object x)
