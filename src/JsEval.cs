@@ -269,10 +269,10 @@ public virtual Object ribeta1(Object x, Object a, Object b)
     } else if (new Relational(59).EvaluateRelational(x, 0) <= 0) {
         return 0;
     } else {
-        aPrev = (double)0;
-        bPrev = (double)1;
+        aPrev = 0.0;
+        bPrev = 1.0;
         aCur = new NumericBinary(65).EvaluateNumericBinary(Microsoft.JScript.MathObject.exp(Convert.ToNumber(new NumericBinary(47).EvaluateNumericBinary(new NumericBinary(47).EvaluateNumericBinary(new Plus().EvaluatePlus(new Plus().EvaluatePlus(new NumericBinary(64).EvaluateNumericBinary(a, Microsoft.JScript.MathObject.log(Convert.ToNumber(x))), new NumericBinary(64).EvaluateNumericBinary(b, Microsoft.JScript.MathObject.log(Convert.ToNumber(new NumericBinary(47).EvaluateNumericBinary(1, x))))), lgamma(new Plus().EvaluatePlus(a, b))), lgamma(a)), lgamma(b)))), a);
-        bCur = (double)1;
+        bCur = 1.0;
         i = 0;
         while (i < 200) {
             prev = aCur;
@@ -323,7 +323,6 @@ public virtual Object combine(Object n, Object m)
     double j= default (double);
     Object res= default (Object);
     Object mOld= default (Object);
-    Object other_bit= default (Object);
     j = 1;
     res = 1.0;
     n = new BitwiseBinary(50).EvaluateBitwiseBinary(n, 0);
@@ -340,8 +339,7 @@ public virtual Object combine(Object n, Object m)
         m = new PostOrPrefixOperator(3).EvaluatePostOrPrefix(ref mOld);
         j += 1;
     }
-    other_bit = Microsoft.JScript.MathObject.floor(Convert.ToNumber(res));
-    return other_bit;
+    return Microsoft.JScript.MathObject.floor(Convert.ToNumber(res));
 }
 public virtual Object SoftPlus(Object x, Object k)
 {
@@ -719,7 +717,6 @@ public virtual Object PoissonCumulativeDist(Object x, Object p)
     Object res= default (Object);
     double i= default (double);
     Object prob= default (Object);
-    Object ress= default (Object);
 res = 0.0;
     if (new Relational(58).EvaluateRelational(x, 0) < 0) {
         x = 0;
@@ -734,8 +731,7 @@ res = 0.0;
         prob = new NumericBinary(65).EvaluateNumericBinary(new NumericBinary(64).EvaluateNumericBinary(prob, p), i);
         res = new Plus().EvaluatePlus(res, prob);
     }
-    ress = new NumericBinary(64).EvaluateNumericBinary(res, Microsoft.JScript.MathObject.exp(Convert.ToNumber(new NumericUnary(47).EvaluateUnary(p))));
-    return ress;
+    return new NumericBinary(64).EvaluateNumericBinary(res, Microsoft.JScript.MathObject.exp(Convert.ToNumber(new NumericUnary(47).EvaluateUnary(p))));
 }
 }
 #pragma warning restore 168
