@@ -77,7 +77,7 @@ public virtual Object tgamma(Object x)
     if (new Relational(59).EvaluateRelational(k, 0) <= 0) {
         tmp = new Plus().EvaluatePlus(new NumericBinary(66).EvaluateNumericBinary(k, 1), 3.6e-16);
         if (Convert.ToBoolean(tmp, true)) {
-            res = new NumericBinary(65).EvaluateNumericBinary(new NumericBinary(64).EvaluateNumericBinary(Convert.ToBoolean(new BitwiseBinary(52).EvaluateBitwiseBinary(k, 1), true) ? -1 : 1, 3.141592653589793), Microsoft.JScript.MathObject.sin(Convert.ToNumber(new NumericBinary(64).EvaluateNumericBinary(3.141592653589793, tmp))));
+            res = new NumericBinary(65).EvaluateNumericBinary(new NumericBinary(64).EvaluateNumericBinary(Convert.ToBoolean(new BitwiseBinary(52).EvaluateBitwiseBinary(k, 1), true) ? -1 : 1, Math.PI), Microsoft.JScript.MathObject.sin(Convert.ToNumber(new NumericBinary(64).EvaluateNumericBinary(Math.PI, tmp))));
             k = new NumericBinary(47).EvaluateNumericBinary(1, k);
         } else {
             return double.PositiveInfinity;
@@ -590,7 +590,7 @@ public virtual Object TDist(Object x, Object df)
     if (new Relational(58).EvaluateRelational(df, 1.0) < 0) {
         df = 1.0;
     }
-    return new NumericBinary(65).EvaluateNumericBinary(new NumericBinary(65).EvaluateNumericBinary(new NumericBinary(64).EvaluateNumericBinary(Microsoft.JScript.MathObject.pow(Convert.ToNumber(new Plus().EvaluatePlus(1.0, new NumericBinary(65).EvaluateNumericBinary(new NumericBinary(64).EvaluateNumericBinary(x, x), df))), Convert.ToNumber(new NumericBinary(65).EvaluateNumericBinary(new NumericUnary(47).EvaluateUnary(new Plus().EvaluatePlus(df, 1.0)), 2))), tgamma(new NumericBinary(65).EvaluateNumericBinary(new Plus().EvaluatePlus(df, 1.0), 2.0))), tgamma(new NumericBinary(65).EvaluateNumericBinary(df, 2.0))), Microsoft.JScript.MathObject.sqrt(Convert.ToNumber(new NumericBinary(64).EvaluateNumericBinary(df, 3.141592653589793))));
+    return new NumericBinary(65).EvaluateNumericBinary(new NumericBinary(65).EvaluateNumericBinary(new NumericBinary(64).EvaluateNumericBinary(Microsoft.JScript.MathObject.pow(Convert.ToNumber(new Plus().EvaluatePlus(1.0, new NumericBinary(65).EvaluateNumericBinary(new NumericBinary(64).EvaluateNumericBinary(x, x), df))), Convert.ToNumber(new NumericBinary(65).EvaluateNumericBinary(new NumericUnary(47).EvaluateUnary(new Plus().EvaluatePlus(df, 1.0)), 2))), tgamma(new NumericBinary(65).EvaluateNumericBinary(new Plus().EvaluatePlus(df, 1.0), 2.0))), tgamma(new NumericBinary(65).EvaluateNumericBinary(df, 2.0))), Microsoft.JScript.MathObject.sqrt(Convert.ToNumber(new NumericBinary(64).EvaluateNumericBinary(df, Math.PI))));
 }
 public virtual Object TCumulativeDist(Object x, Object df)
 {
@@ -621,7 +621,7 @@ public virtual Object CauchyDist(Object x, Object m, Object b)
 {
     Object res= default (Object);
     if (new Relational(58).EvaluateRelational(0.0, b) < 0) {
-        x = new NumericBinary(65).EvaluateNumericBinary(b, (3.141592653589793 * (Microsoft.JScript.MathObject.pow(Convert.ToNumber(b), 2) + Microsoft.JScript.MathObject.pow(Convert.ToNumber(new NumericBinary(47).EvaluateNumericBinary(x, m)), 2))));
+        x = new NumericBinary(65).EvaluateNumericBinary(b, (Math.PI * (Microsoft.JScript.MathObject.pow(Convert.ToNumber(b), 2) + Microsoft.JScript.MathObject.pow(Convert.ToNumber(new NumericBinary(47).EvaluateNumericBinary(x, m)), 2))));
     } else {
         x = 0.0;
     }
@@ -632,7 +632,7 @@ public virtual Object CauchyCumulativeDist(Object x, Object m, Object b)
 {
     Object res= default (Object);
     if (new Relational(58).EvaluateRelational(0.0, b) < 0) {
-        x = 0.5 + Microsoft.JScript.MathObject.atan(Convert.ToNumber(new NumericBinary(65).EvaluateNumericBinary(new NumericBinary(47).EvaluateNumericBinary(x, m), b))) / 3.141592653589793;
+        x = 0.5 + Microsoft.JScript.MathObject.atan(Convert.ToNumber(new NumericBinary(65).EvaluateNumericBinary(new NumericBinary(47).EvaluateNumericBinary(x, m), b))) / Math.PI;
     } else {
         x = 0.0;
     }
